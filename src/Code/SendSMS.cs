@@ -1,0 +1,51 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Net;
+using System.IO;
+
+namespace EQAW.Code
+{
+    class SendSMS
+    {
+        #region 编码函数
+        private static string UrlEncode(string url, Encoding encoding)
+        {
+            StringBuilder builder = new StringBuilder();
+            byte[] bytes = encoding.GetBytes(url);
+            for (int i = 0; i < bytes.Length; i++)
+            {
+                builder.Append("%" + Convert.ToString(bytes[i], 16));
+            }
+            return builder.ToString();
+        }
+        public string SendUrlSms(string SendTxt,string Phone)
+        {
+            string errMsg = "";
+            SendTxt = SendTxt + "【QaLab】";
+            try
+            {
+                string SendUrl = "http://www.smsadmin.cn/smsmarketing/wwwroot/api/get_send/?uid=YOUR_SMS_UID&pwd=YOUR_SMS_PASSWORD&mobile=" + Phone
+                    + "&msg=" + UrlEncode(SendTxt, Encoding.GetEncoding("gb2312")) + "&dtime=" + DateTime.Now;
+
+                HttpWebRequest httpWebRequest = (HttpWebRequest)HttpWebRequest.Create(SendUrl);
+                httpWebRequest.Timeout = 5000;
+                httpWebRequest.Headers.Set("Pragma", "no-cache");
+                HttpWebResponse httpWebResponse =
+                            (HttpWebResponse)httpWebRequest.GetResponse();
+                Stream streamReceive = httpWebResponse.GetResponseStream();
+                Encoding encoding = System.Text.Encoding.GetEncoding("GB2312");
+                StreamReader streamReader = new StreamReader(streamReceive, encoding);
+                errMsg = streamReader.ReadToEnd();
+                streamReader.Close();
+                return "0";
+            }
+            catch
+            {
+                return "1";
+            }
+        }
+         #endregion
+
+    }
+}

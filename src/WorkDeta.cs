@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using EQAW.Code;
-using EQAW.Code.DAL;
 using System.Diagnostics;
 
 namespace EQAW

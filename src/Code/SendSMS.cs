@@ -9,16 +9,6 @@ namespace EQAW.Code
     class SendSMS
     {
         #region 编码函数
-        private static string UrlEncode(string url, Encoding encoding)
-        {
-            StringBuilder builder = new StringBuilder();
-            byte[] bytes = encoding.GetBytes(url);
-            for (int i = 0; i < bytes.Length; i++)
-            {
-                builder.Append("%" + Convert.ToString(bytes[i], 16));
-            }
-            return builder.ToString();
-        }
         public string SendUrlSms(string SendTxt,string Phone)
         {
             string errMsg = "";
@@ -26,7 +16,7 @@ namespace EQAW.Code
             try
             {
                 string SendUrl = "http://www.smsadmin.cn/smsmarketing/wwwroot/api/get_send/?uid=YOUR_SMS_UID&pwd=YOUR_SMS_PASSWORD&mobile=" + Phone
-                    + "&msg=" + UrlEncode(SendTxt, Encoding.GetEncoding("gb2312")) + "&dtime=" + DateTime.Now;
+                    + "&msg=" + BLLWork.UrlEncode(SendTxt, Encoding.GetEncoding("gb2312")) + "&dtime=" + DateTime.Now;
 
                 HttpWebRequest httpWebRequest = (HttpWebRequest)HttpWebRequest.Create(SendUrl);
                 httpWebRequest.Timeout = 5000;

@@ -337,7 +337,9 @@ namespace EQAW
         {
             // Closing this form ends the whole application, since the login form is only hidden or
             // replaced, never the owner.
-            Application.Exit();
+            // Mono 的 Application.Exit 会再次触发本事件，不重复退出
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
 
         public void BindData()

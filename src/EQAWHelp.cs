@@ -81,6 +81,8 @@ namespace EQAW
                 loXml.XmlResolver = null;
                 loXml.MoveToContent();
                 string lcXml = loXml.ReadInnerXml();
+                // 关闭应答以归还连接（Mono 不关闭就不归还，第三次调用起便一直等待）
+                loResponse.Close();
                 return lcXml;
             }
             catch

@@ -1,12 +1,46 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
 using System.Windows.Forms;
+using EQAW.Code;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace EQAW.Tests
 {
+    [Collection("service")]
     public class LoginTests
     {
+        readonly Service service;
+        readonly string mac = BLLWork.GetThisMac;
+
+        public LoginTests(Service service)
+        {
+            this.service = service;
+            service.Reset();
+        }
+
+        /// <summary>Types the user and password into a new Login window and presses 登录; gives the messages shown.</summary>
+        internal static List<string> LogIn(string user, string password)
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                Login login = new Login();
+                MessageBoxes.Find<TextBox>(login, "UNT").Text = user;
+                MessageBoxes.Find<TextBox>(login, "UPWDT").Text = password;
+                MessageBoxes.Call(login, "button1_Click");
+                return boxes.Shown;
+            }
+        }
+
+        /// <summary>A box registered at first use with one instrument installed, through the service calls the forms make.</summary>
+        internal static void InstallOneInstrument(string mac)
+        {
+            Assert.Equal("0", EQAWHelp.EQAW_RegNewBox(mac, "第一医院", "检验科", "1", "长安街1号", "11"));
+            Assert.Equal("0", EQAWHelp.EQAW_InsertNewItm(EQAWHelp.EQAW_GetRegDepId(mac), "1", "ITC_1", "SN-1", mac, "张工", "13800000000", "", "仪器公司"));
+        }
+
         [Fact]
         public void RefusesAMachineThatIsNoEBox()
         {
@@ -17,6 +51,105 @@ namespace EQAW.Tests
                 login.Show();
                 Assert.Equal(new[] { "请在E-Box上执行此程序" }, boxes.Shown);
                 Assert.True(login.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void AsksForUserAndPassword()
+        {
+            Assert.Equal(new[] { "请输入用户名和密码" }, LogIn("cts", ""));
+            Assert.Equal(new[] { "请输入用户名和密码" }, LogIn("", "cts123"));
+        }
+
+        [Fact]
+        public void WrongPasswordFails()
+        {
+            Assert.Equal(new[] { "登录失败" }, LogIn("cts", "wrong"));
+        }
+
+        [Fact]
+        public void LabStaffWaitForTheFieldEngineer()
+        {
+            Assert.Equal(new[] { "CTS未安装仪器，请于LSS实施之前完成CTS硬件安装。具体可联系相关CTS人员。" }, LogIn("lss", "lss123"));
+            Assert.Empty(Application.OpenForms.OfType<Form>().Where(f => f.Visible));
+        }
+
+        [Fact]
+        public void FirstUseRegistersTheHospitalThenOpensTheMainWindow()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                Login login = new Login();
+                MessageBoxes.Find<TextBox>(login, "UNT").Text = "cts";
+                MessageBoxes.Find<TextBox>(login, "UPWDT").Text = "cts123";
+                MessageBoxes.Call(login, "UPWDT_KeyDown", new KeyEventArgs(Keys.Enter));
+                CheckHosInfor check = Application.OpenForms.OfType<CheckHosInfor>().Single();
+                MessageBoxes.Find<TextBox>(check, "HosNameT").Text = "第一医院";
+                MessageBoxes.Find<TextBox>(check, "DepNameT").Text = "检验科";
+                MessageBoxes.Find<TextBox>(check, "AddressT").Text = "长安街1号";
+                MessageBoxes.Call(check, "button1_Click");
+                Assert.Equal(new[] { "首次使用此客户端，请先注册此客户端安装的医院位置", "注册成功" }, boxes.Shown);
+            }
+            WorkDeta work = Application.OpenForms.OfType<WorkDeta>().Single();
+            Assert.Equal("第一医院（未注册/EC-Box序列号：" + mac + "）" + BLLWork.GetThisName, work.Text);
+            Assert.True(MessageBoxes.Find<Panel>(work, "CTSP").Visible);
+            Assert.False(MessageBoxes.Find<Panel>(work, "LSSP").Visible);
+        }
+
+        [Fact]
+        public void HospitalFormSendsNothingWithoutNameDepartmentAndAddress()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                CheckHosInfor check = new CheckHosInfor(mac, "1");
+                MessageBoxes.Find<TextBox>(check, "HosNameT").Text = "第一医院";
+                MessageBoxes.Find<TextBox>(check, "AddressT").Text = "长安街1号";
+                MessageBoxes.Call(check, "button1_Click");
+                Assert.Equal(new[] { "请填写医院名称、科室名称和地址" }, boxes.Shown);
+            }
+            Assert.Empty(EQAWHelp.EQAW_CheckFirst(mac).Rows);
+        }
+
+        [Fact]
+        public void AKnownBoxOpensTheMainWindowForTheUsersRole()
+        {
+            InstallOneInstrument(mac);
+            Assert.Empty(LogIn("lss", "lss123"));
+            WorkDeta work = Application.OpenForms.OfType<WorkDeta>().Single();
+            Assert.Equal("第一医院（未注册/EC-Box序列号：" + mac + "）" + BLLWork.GetThisName, work.Text);
+            Assert.True(MessageBoxes.Find<Panel>(work, "LSSP").Visible);
+            Assert.False(MessageBoxes.Find<Panel>(work, "CTSP").Visible);
+            Assert.Equal("医院注册", MessageBoxes.Find<MenuStrip>(work, "menuStrip1").Items[1].Text);
+        }
+
+        [Fact]
+        public void ClearingTheBoxForgetsItsInstallation()
+        {
+            InstallOneInstrument(mac);
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                Login login = new Login();
+                MessageBoxes.Call(login, "linkLabel1_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                MessageBoxes.Call(login, "linkLabel1_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                Assert.Equal(new[] { "成功", "错误" }, boxes.Shown);
+            }
+            Assert.Equal("首次使用此客户端，请先注册此客户端安装的医院位置", LogIn("cts", "cts123").Single());
+        }
+
+        [Fact]
+        public void SendsAnSmsThroughTheGateway()
+        {
+            Assert.Equal("0", new SendSMS().SendUrlSms("您的E-Box已安装完成", "13900000000"));
+            Assert.Equal("您的E-Box已安装完成【QaLab】", service.Get("/SmsLog?mobile=13900000000"));
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            try
+            {
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+                Assert.Equal("1", new SendSMS().SendUrlSms("再发一次", "13900000000"));
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
             }
         }
     }

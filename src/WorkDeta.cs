@@ -10,11 +10,11 @@ namespace EQAW
     public partial class WorkDeta : Form
     {
         /// <summary>
-        /// These fields are static, so they are shared by every WorkDeta instance. Logging in again
-        /// creates a new form that starts with whatever state the earlier one left behind.
+        /// Each WorkDeta keeps its own state, so logging in again starts a new form in add mode
+        /// instead of with whatever the earlier one left behind.
         /// </summary>
-        static String SaveUsrRole = "";
-        static String SaveCTSModifId = "";
+        String SaveUsrRole = "";
+        String SaveCTSModifId = "";
         /// <summary>
         /// "0" is the analyser ID used before any row is picked. BindWordDeta can run with it
         /// through MtrList's change event while the constructor binds the list.

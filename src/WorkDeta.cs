@@ -656,7 +656,10 @@ namespace EQAW
                             MessageBox.Show("成功");
                             // The file URL carries the machine code together with its MD5 from
                             // GetMd5Str, and both must match what GetFile.aspx expects.
-                            Process.Start(EQAWHelp.EQAWBase + "GetFile.aspx?Type=FP&MacCode=" + (EQAW.Code.BLLWork.GetThisMac) + "&MacC=" + EQAWHelp.GetMd5Str(EQAW.Code.BLLWork.GetThisMac));
+                            string FileUrl = EQAWHelp.EQAWBase + "GetFile.aspx?Type=FP&MacCode=" + (EQAW.Code.BLLWork.GetThisMac) + "&MacC=" + EQAWHelp.GetMd5Str(EQAW.Code.BLLWork.GetThisMac);
+                            // Mono 不把网址交给桌面打开，Unix 上由 xdg-open 打开
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", FileUrl);
+                            else Process.Start(FileUrl);
                         }
                         break;
                     }

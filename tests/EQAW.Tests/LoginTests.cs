@@ -71,7 +71,7 @@ namespace EQAW.Tests
         public void LabStaffWaitForTheFieldEngineer()
         {
             Assert.Equal(new[] { "CTS未安装仪器，请于LSS实施之前完成CTS硬件安装。具体可联系相关CTS人员。" }, LogIn("lss", "lss123"));
-            Assert.Empty(Application.OpenForms.OfType<Form>().Where(f => f.Visible));
+            Assert.DoesNotContain(Application.OpenForms.OfType<Form>(), f => f.Visible);
         }
 
         [Fact]
@@ -129,8 +129,8 @@ namespace EQAW.Tests
             using (MessageBoxes boxes = new MessageBoxes())
             {
                 Login login = new Login();
-                MessageBoxes.Call(login, "linkLabel1_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
-                MessageBoxes.Call(login, "linkLabel1_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                MessageBoxes.Call(login, "linkLabel1_LinkClicked");
+                MessageBoxes.Call(login, "linkLabel1_LinkClicked");
                 Assert.Equal(new[] { "成功", "错误" }, boxes.Shown);
             }
             Assert.Equal("首次使用此客户端，请先注册此客户端安装的医院位置", LogIn("cts", "cts123").Single());

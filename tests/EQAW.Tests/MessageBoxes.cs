@@ -43,7 +43,7 @@ namespace EQAW.Tests
         public static void Call(object form, string handler, EventArgs e = null)
         {
             MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
-            m.Invoke(form, new object[] { null, e ?? EventArgs.Empty });
+            m.Invoke(form, new object[] { null, e });
         }
 
         public static T Find<T>(Form form, string name) where T : Control

@@ -97,7 +97,7 @@ namespace EQAW.Tests
         }
 
         [Fact]
-        public void HospitalFormSendsNothingWithoutNameDepartmentAndAddress()
+        public void HospitalFormRefusesMissingFieldsAndAFailedRegistration()
         {
             using (MessageBoxes boxes = new MessageBoxes())
             {
@@ -108,6 +108,18 @@ namespace EQAW.Tests
                 Assert.Equal(new[] { "请填写医院名称、科室名称和地址" }, boxes.Shown);
             }
             Assert.Empty(EQAWHelp.EQAW_CheckFirst(mac).Rows);
+
+            InstallOneInstrument(mac);
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                CheckHosInfor check = new CheckHosInfor(mac, "1");
+                MessageBoxes.Find<TextBox>(check, "HosNameT").Text = "第二医院";
+                MessageBoxes.Find<TextBox>(check, "DepNameT").Text = "检验科";
+                MessageBoxes.Find<TextBox>(check, "AddressT").Text = "长安街2号";
+                MessageBoxes.Call(check, "button1_Click");
+                Assert.Equal(new[] { "注册失败，请重试或联系维护人员" }, boxes.Shown);
+            }
+            Assert.DoesNotContain(Application.OpenForms.OfType<Form>(), f => f is WorkDeta);
         }
 
         [Fact]

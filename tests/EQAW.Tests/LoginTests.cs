@@ -41,6 +41,13 @@ namespace EQAW.Tests
             Assert.Equal("0", EQAWHelp.EQAW_InsertNewItm(EQAWHelp.EQAW_GetRegDepId(mac), "1", "ITC_1", "SN-1", mac, "张工", "13800000000", "", "仪器公司"));
         }
 
+        static void FillHospital(CheckHosInfor check, string name, string department, string address)
+        {
+            MessageBoxes.Find<TextBox>(check, "HosNameT").Text = name;
+            MessageBoxes.Find<TextBox>(check, "DepNameT").Text = department;
+            MessageBoxes.Find<TextBox>(check, "AddressT").Text = address;
+        }
+
         [Fact]
         public void RefusesAMachineThatIsNoEBox()
         {
@@ -84,9 +91,7 @@ namespace EQAW.Tests
                 MessageBoxes.Find<TextBox>(login, "UPWDT").Text = "cts123";
                 MessageBoxes.Call(login, "UPWDT_KeyDown", new KeyEventArgs(Keys.Enter));
                 CheckHosInfor check = Application.OpenForms.OfType<CheckHosInfor>().Single();
-                MessageBoxes.Find<TextBox>(check, "HosNameT").Text = "第一医院";
-                MessageBoxes.Find<TextBox>(check, "DepNameT").Text = "检验科";
-                MessageBoxes.Find<TextBox>(check, "AddressT").Text = "长安街1号";
+                FillHospital(check, "第一医院", "检验科", "长安街1号");
                 MessageBoxes.Call(check, "button1_Click");
                 Assert.Equal(new[] { "首次使用此客户端，请先注册此客户端安装的医院位置", "注册成功" }, boxes.Shown);
             }
@@ -102,8 +107,7 @@ namespace EQAW.Tests
             using (MessageBoxes boxes = new MessageBoxes())
             {
                 CheckHosInfor check = new CheckHosInfor(mac, "1");
-                MessageBoxes.Find<TextBox>(check, "HosNameT").Text = "第一医院";
-                MessageBoxes.Find<TextBox>(check, "AddressT").Text = "长安街1号";
+                FillHospital(check, "第一医院", "", "长安街1号");
                 MessageBoxes.Call(check, "button1_Click");
                 Assert.Equal(new[] { "请填写医院名称、科室名称和地址" }, boxes.Shown);
             }
@@ -113,9 +117,7 @@ namespace EQAW.Tests
             using (MessageBoxes boxes = new MessageBoxes())
             {
                 CheckHosInfor check = new CheckHosInfor(mac, "1");
-                MessageBoxes.Find<TextBox>(check, "HosNameT").Text = "第二医院";
-                MessageBoxes.Find<TextBox>(check, "DepNameT").Text = "检验科";
-                MessageBoxes.Find<TextBox>(check, "AddressT").Text = "长安街2号";
+                FillHospital(check, "第二医院", "检验科", "长安街2号");
                 MessageBoxes.Call(check, "button1_Click");
                 Assert.Equal(new[] { "注册失败，请重试或联系维护人员" }, boxes.Shown);
             }

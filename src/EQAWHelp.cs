@@ -73,17 +73,18 @@ namespace EQAW
             try
             {
                 HttpWebRequest loRequest = (HttpWebRequest)WebRequest.Create(ThisUseUrl);
-                HttpWebResponse loResponse = (HttpWebResponse)loRequest.GetResponse();
-                Stream loStream = loResponse.GetResponseStream();
+                // 无论读取成败都关闭应答以归还连接（不关闭就不归还，之后的调用一直等待）
+                using (HttpWebResponse loResponse = (HttpWebResponse)loRequest.GetResponse())
+                {
+                    Stream loStream = loResponse.GetResponseStream();
 
-                XmlTextReader loXml = new XmlTextReader(loStream);
-                loXml.DtdProcessing = DtdProcessing.Prohibit;
-                loXml.XmlResolver = null;
-                loXml.MoveToContent();
-                string lcXml = loXml.ReadInnerXml();
-                // 关闭应答以归还连接（Mono 不关闭就不归还，第三次调用起便一直等待）
-                loResponse.Close();
-                return lcXml;
+                    XmlTextReader loXml = new XmlTextReader(loStream);
+                    loXml.DtdProcessing = DtdProcessing.Prohibit;
+                    loXml.XmlResolver = null;
+                    loXml.MoveToContent();
+                    string lcXml = loXml.ReadInnerXml();
+                    return lcXml;
+                }
             }
             catch
             {

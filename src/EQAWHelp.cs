@@ -68,11 +68,21 @@ namespace EQAW
         /// </summary>
         /// <param name="ThisUseUrl"></param>
         /// <returns></returns>
-        private static string EQAW_Start_GetReturn(string ThisUseUrl)
+        private static string EQAW_Start_GetReturn(string ThisUseUrl, string PostData = null)
         {
             try
             {
                 HttpWebRequest loRequest = (HttpWebRequest)WebRequest.Create(ThisUseUrl);
+                if (PostData != null)
+                {
+                    // 参数放在请求体里提交，不进网址和日志
+                    byte[] loBody = Encoding.UTF8.GetBytes(PostData);
+                    loRequest.Method = "POST";
+                    loRequest.ContentType = "application/x-www-form-urlencoded";
+                    loRequest.ContentLength = loBody.Length;
+                    using (Stream loPost = loRequest.GetRequestStream())
+                        loPost.Write(loBody, 0, loBody.Length);
+                }
                 // 无论读取成败都关闭应答以归还连接（不关闭就不归还，之后的调用一直等待）
                 using (HttpWebResponse loResponse = (HttpWebResponse)loRequest.GetResponse())
                 {
@@ -103,8 +113,9 @@ namespace EQAW
         {
             try
             {
-                string ThisUseUrl = EQAWHelpUrl + "LoginIn?PostPar1=" + BLLWork.UrlEncode(UN, Encoding.UTF8) + "&PostPar2=" + BLLWork.UrlEncode(UP, Encoding.UTF8) + "&MacCode=" + MacCode + "&ThisLock=0";
-                return ConvertToDataTable(EQAW_Start_GetReturn(ThisUseUrl));
+                string ThisUseUrl = EQAWHelpUrl + "LoginIn";
+                string ThisPostData = "PostPar1=" + BLLWork.UrlEncode(UN, Encoding.UTF8) + "&PostPar2=" + BLLWork.UrlEncode(UP, Encoding.UTF8) + "&MacCode=" + MacCode + "&ThisLock=0";
+                return ConvertToDataTable(EQAW_Start_GetReturn(ThisUseUrl, ThisPostData));
             }
             catch
             {

@@ -163,9 +163,13 @@ def install_sheet(mac):
 
 
 class Handler(BaseHTTPRequestHandler):
-    def do_GET(self):
+    def do_POST(self):
+        """A form post (LoginIn's user and password) is answered as the same call by GET."""
+        self.do_GET(self.rfile.read(int(self.headers.get("Content-Length", 0))).decode("ascii"))
+
+    def do_GET(self, form=""):
         url = urlsplit(self.path)
-        raw = [p.split("=", 1) + [""] for p in url.query.split("&") if p]
+        raw = [p.split("=", 1) + [""] for p in (url.query + "&" + form).split("&") if p]
         q = {unquote(k): unquote(v) for k, v, *_ in raw}
         with lock:
             if "/EQAWHelp.asmx/" in url.path:

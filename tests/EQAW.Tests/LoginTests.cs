@@ -134,6 +134,8 @@ namespace EQAW.Tests
             Assert.True(MessageBoxes.Find<Panel>(work, "LSSP").Visible);
             Assert.False(MessageBoxes.Find<Panel>(work, "CTSP").Visible);
             Assert.Equal("医院注册", MessageBoxes.Find<MenuStrip>(work, "menuStrip1").Items[1].Text);
+            // the user and password are posted, so neither the address nor the service's log holds them
+            Assert.DoesNotContain("PostPar2", service.Log("/EQAWHelp.asmx/LoginIn HTTP"));
         }
 
         [Fact]

@@ -17,6 +17,7 @@ namespace EQAW.Tests
     public sealed class Service : IDisposable
     {
         readonly Process process;
+        readonly System.Text.StringBuilder log = new System.Text.StringBuilder();
         public readonly int Port;
 
         public Service()
@@ -30,8 +31,10 @@ namespace EQAW.Tests
                 dir = Path.GetDirectoryName(dir.TrimEnd('/'));
             process = Process.Start(new ProcessStartInfo("python3", "stubs/eqaw_service.py " + Port)
             {
-                WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true
+                WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
             });
+            process.ErrorDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
+            process.BeginErrorReadLine();
             process.StandardOutput.ReadLine();
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + Port);
             // Mono posts Application.Exit's quit message to the thread that first used WinForms:
@@ -47,6 +50,19 @@ namespace EQAW.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
             EQAWHelp.EQAW_DelThisMac(Code.BLLWork.GetThisMac);
+        }
+
+        /// <summary>The stand-in's access log, a line a request, once it holds the given text.</summary>
+        public string Log(string awaited)
+        {
+            for (int i = 0; i < 50 && !Log().Contains(awaited); i++)
+                Thread.Sleep(100);
+            return Log();
+        }
+
+        string Log()
+        {
+            lock (log) return log.ToString();
         }
 
         public string Get(string pathAndQuery)

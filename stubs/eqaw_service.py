@@ -186,8 +186,10 @@ class Handler(BaseHTTPRequestHandler):
                 return self.reply(200, "text/plain", install_sheet(mac))
             if url.path.endswith("/api/get_send/"):
                 msg = dict((k, v) for k, v, *_ in raw).get("msg", "")
-                sms.setdefault(q.get("mobile", ""), []).append(unquote_to_bytes(msg).decode("gb2312"))
-                return self.reply(200, "text/plain", "ok")
+                if not q.get("mobile") or not msg:
+                    return self.reply(200, "text/plain", "5")  # the gateway's code: no mobile or no text
+                sms.setdefault(q["mobile"], []).append(unquote_to_bytes(msg).decode("gb2312"))
+                return self.reply(200, "text/plain", "0")  # sent
             if url.path == "/SmsLog":
                 return self.reply(200, "text/plain", "\n".join(sms.get(q.get("mobile", ""), [])))
         self.reply(404, "text/plain", "not found")

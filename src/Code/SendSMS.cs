@@ -21,14 +21,17 @@ namespace EQAW.Code
                 HttpWebRequest httpWebRequest = (HttpWebRequest)HttpWebRequest.Create(SendUrl);
                 httpWebRequest.Timeout = 5000;
                 httpWebRequest.Headers.Set("Pragma", "no-cache");
-                HttpWebResponse httpWebResponse =
-                            (HttpWebResponse)httpWebRequest.GetResponse();
-                Stream streamReceive = httpWebResponse.GetResponseStream();
-                Encoding encoding = System.Text.Encoding.GetEncoding("GB2312");
-                StreamReader streamReader = new StreamReader(streamReceive, encoding);
-                errMsg = streamReader.ReadToEnd();
-                streamReader.Close();
-                return "0";
+                using (HttpWebResponse httpWebResponse =
+                            (HttpWebResponse)httpWebRequest.GetResponse())
+                {
+                    Stream streamReceive = httpWebResponse.GetResponseStream();
+                    Encoding encoding = System.Text.Encoding.GetEncoding("GB2312");
+                    StreamReader streamReader = new StreamReader(streamReceive, encoding);
+                    errMsg = streamReader.ReadToEnd();
+                    streamReader.Close();
+                }
+                // 网关的应答以状态码开头：0 为发送成功，其余（用户名密码错误、余额不足、号码有误等）为失败
+                return errMsg.StartsWith("0") ? "0" : "1";
             }
             catch
             {

@@ -157,6 +157,7 @@ namespace EQAW.Tests
         {
             Assert.Equal("0", new SendSMS().SendUrlSms("您的E-Box已安装完成", "13900000000"));
             Assert.Equal("您的E-Box已安装完成【QaLab】", service.Get("/SmsLog?mobile=13900000000"));
+            Assert.Equal("1", new SendSMS().SendUrlSms("没有号码", ""));
             IWebProxy proxy = WebRequest.DefaultWebProxy;
             try
             {

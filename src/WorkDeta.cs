@@ -19,7 +19,7 @@ namespace EQAW
         /// "0" is the analyser ID used before any row is picked. BindWordDeta can run with it
         /// through MtrList's change event while the constructor binds the list.
         /// </summary>
-        static String SaveLSSSetId = "0";
+        String SaveLSSSetId = "0";
 
 
 
@@ -130,8 +130,10 @@ namespace EQAW
 
         private void BindWordDeta()
         {
-            SampleNoPage.Controls.Clear();
-            TDNoPage.Controls.Clear();
+            // The panels drawn last time are disposed, which also takes them off the pages, so their
+            // labels and text boxes give back their window handles.
+            while (SampleNoPage.Controls.Count > 0) SampleNoPage.Controls[0].Dispose();
+            while (TDNoPage.Controls.Count > 0) TDNoPage.Controls[0].Dispose();
 
             TableLayoutPanel TLP0 = new TableLayoutPanel();
             TLP0.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
@@ -463,7 +465,7 @@ namespace EQAW
                         CTSP.Visible = false;
                         LSSP.Visible = true;
 
-                        // This static ID is what Save and BindWordDeta use for every lookup, so it
+                        // This ID is what Save and BindWordDeta use for every lookup, so it
                         // has to be set before BindWordDeta runs.
                         SaveLSSSetId = ItmId;
 
@@ -522,15 +524,14 @@ namespace EQAW
 
         private void button3_Click(object sender, EventArgs e)
         {
-            if (LSSContr.Visible == false)
+            if (LSSContr.Visible == false || SampleNoPage.Controls.Count == 0)
             {
                 MessageBox.Show("请选择要设置的仪器");
                 return;
             }
 
-            // Both pages are assumed to hold exactly one child, the layout panel that BindWordDeta
-            // adds; if Save is pressed before that panel exists, Controls[0] throws and nothing
-            // guards it.
+            // Both pages hold exactly one child, the layout panel that BindWordDeta adds; while a
+            // failed drawing has left them empty, the check above asks for the instrument again.
             TableLayoutPanel RLay = (TableLayoutPanel)SampleNoPage.Controls[0];
             TableLayoutPanel RLay1 = (TableLayoutPanel)TDNoPage.Controls[0];
             // Existing lot rows for this analyser and control material are deleted before the text

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using EQAW.Code;
@@ -175,6 +176,16 @@ namespace EQAW.Tests
             Press(work, "button3_Click");
             Assert.Equal(new[] { "", "103" }, EQAWHelp.EQAW_GetSampleNo(setId, "1").Rows.Cast<System.Data.DataRow>().Select(r => r[3].ToString()));
             Assert.Equal("", Find<TextBox>(work, "SampleNoTxt11").Text);
+
+            // a window opened while the service was away has no materials: the pages are cleared,
+            // their drawing fails, and Save asks for the instrument again
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+            WorkDeta unbound = new WorkDeta("第一医院", mac, "0", "-3");
+            WebRequest.DefaultWebProxy = proxy;
+            unbound.Show();
+            Edit(unbound, 0);
+            Assert.Equal(new[] { "请选择要设置的仪器" }, Press(unbound, "button3_Click"));
         }
 
         [Fact]

@@ -40,6 +40,7 @@ namespace EQAW
             {
                 RtValues = RtValues.Replace("&lt;", "<");
                 RtValues = RtValues.Replace("&gt;", ">");
+                RtValues = RtValues.Replace("&amp;", "&");
                 if (RtValues == "")
                 {
                     return new DataTable();
@@ -209,7 +210,7 @@ namespace EQAW
         {
             try
             {
-                string ThisUseUrl = EQAWHelpUrl + "InsertNewHos?MacCode=" + MacCode + "&HosName=" + HosName + "&DepName=" + DepName
+                string ThisUseUrl = EQAWHelpUrl + "InsertNewHos?MacCode=" + MacCode + "&HosName=" + BLLWork.UrlEncode(HosName, Encoding.UTF8) + "&DepName=" + BLLWork.UrlEncode(DepName, Encoding.UTF8)
                     + "&HlvId=" + HlvId + "&AddressTxt=" + BLLWork.UrlEncode(AddressTxt, Encoding.UTF8) + "&ProvId=" + ProvId;
                 return EQAW_Start_GetReturn(ThisUseUrl);
             }
@@ -286,8 +287,8 @@ namespace EQAW
         {
             try
             {
-                string ThisUseUrl = EQAWHelpUrl + "UpdateItmInfor?SetId=" + SetId + "&ItmId=" + ItmId + "&ItmSer=" + ItmSer +
-                    "&CTSName=" + CTSName + "&CTSPhone=" + CTSPhone + "&CTSMail=" + CTSMail + "&CTSCMY=" + CTSCMY;
+                string ThisUseUrl = EQAWHelpUrl + "UpdateItmInfor?SetId=" + SetId + "&ItmId=" + ItmId + "&ItmSer=" + BLLWork.UrlEncode(ItmSer, Encoding.UTF8) +
+                    "&CTSName=" + BLLWork.UrlEncode(CTSName, Encoding.UTF8) + "&CTSPhone=" + BLLWork.UrlEncode(CTSPhone, Encoding.UTF8) + "&CTSMail=" + BLLWork.UrlEncode(CTSMail, Encoding.UTF8) + "&CTSCMY=" + BLLWork.UrlEncode(CTSCMY, Encoding.UTF8);
                 return EQAW_Start_GetReturn(ThisUseUrl);
             }
             catch
@@ -314,7 +315,7 @@ namespace EQAW
             try
             {
                 string ThisUseUrl = EQAWHelpUrl + "InsertNewItm?DepId=" + DepId + "&ItmId=" + ItmId + "&MaxSetCode=" + MaxSetCode + "&ItmSerCode=" +
-                    ItmSerCode + "&MacCode=" + MacCode + "&CTSName=" + CTSName + "&CTSPhone=" + CTSPhone + "&CTSMail=" + CTSMail + "&CTSCmy=" + CTSCmy;
+                    BLLWork.UrlEncode(ItmSerCode, Encoding.UTF8) + "&MacCode=" + MacCode + "&CTSName=" + BLLWork.UrlEncode(CTSName, Encoding.UTF8) + "&CTSPhone=" + BLLWork.UrlEncode(CTSPhone, Encoding.UTF8) + "&CTSMail=" + BLLWork.UrlEncode(CTSMail, Encoding.UTF8) + "&CTSCmy=" + BLLWork.UrlEncode(CTSCmy, Encoding.UTF8);
                 return EQAW_Start_GetReturn(ThisUseUrl);
             }
             catch
@@ -427,7 +428,7 @@ namespace EQAW
         {
             try
             {
-                string ThisUseUrl = EQAWHelpUrl + "UpdateSendBefore?MacCode=" + MacCode + "&SendPhone=" + SendPhone + "&SendMail=" + SendMail
+                string ThisUseUrl = EQAWHelpUrl + "UpdateSendBefore?MacCode=" + MacCode + "&SendPhone=" + BLLWork.UrlEncode(SendPhone, Encoding.UTF8) + "&SendMail=" + BLLWork.UrlEncode(SendMail, Encoding.UTF8)
                     + "&HRId=" + HRId + "&HRCode=" + HRCode + "&DepId=" + DepId + "&DepManage=" + DepManage;
                 return EQAW_Start_GetReturn(ThisUseUrl);
             }
@@ -493,7 +494,7 @@ namespace EQAW
                 string ThisUseUrl = EQAWHelpUrl + "UpdateHosInfor2?MacCode=" + MacCode + "&HosName=" + BLLWork.UrlEncode(HosName,Encoding.UTF8) + "&HlvId=" + HlvId
                     + "&HosAddress=" + BLLWork.UrlEncode(HosAddress, Encoding.UTF8) + "&ProvId=" + ProvId + "&IsOTL=" + IsOTL + "&LssName="
                     + BLLWork.UrlEncode(LssName, Encoding.UTF8) + "&LssCompany=" + BLLWork.UrlEncode(LssCompany, Encoding.UTF8) + "&LssMail=" + BLLWork.UrlEncode(LssMail, Encoding.UTF8)
-                    + "&LssPhone=" + LssMobile;
+                    + "&LssPhone=" + BLLWork.UrlEncode(LssMobile, Encoding.UTF8);
                 return EQAW_Start_GetReturn(ThisUseUrl);
             }
             catch

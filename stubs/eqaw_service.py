@@ -12,7 +12,7 @@ import itertools
 import sys
 import threading
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
-from urllib.parse import unquote, unquote_to_bytes, urlsplit
+from urllib.parse import unquote_plus, unquote_to_bytes, urlsplit
 from xml.sax.saxutils import escape
 
 # Reference lists: users (name, password, participant code, role: -3 lab staff, 1 field engineer)
@@ -170,7 +170,7 @@ class Handler(BaseHTTPRequestHandler):
     def do_GET(self, form=""):
         url = urlsplit(self.path)
         raw = [p.split("=", 1) + [""] for p in (url.query + "&" + form).split("&") if p]
-        q = {unquote(k): unquote(v) for k, v, *_ in raw}
+        q = {unquote_plus(k): unquote_plus(v) for k, v, *_ in raw}
         with lock:
             if "/EQAWHelp.asmx/" in url.path:
                 answer = call(url.path.rsplit("/", 1)[1], q)

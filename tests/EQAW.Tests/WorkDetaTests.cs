@@ -94,11 +94,13 @@ namespace EQAW.Tests
             Assert.Equal("张工", Find<TextBox>(work, "RemarkTxt").Text);
             Find<ComboBox>(work, "ItmList").SelectedValue = "2";
             Find<TextBox>(work, "ItmSCodeT").Text = "SN-1A";
+            Find<TextBox>(work, "CTSCMY").Text = "A&B 仪器";
             Assert.Equal(new[] { "成功" }, Press(work, "button1_Click"));
             Assert.Equal(new[] { "1", "XN-1000", "ITC_1", "SN-1A" }, Cells(work, 0));
             Assert.Equal("新增仪器", Find<Button>(work, "button1").Text);
 
             Edit(work, 0);
+            Assert.Equal("A&B 仪器", Find<TextBox>(work, "CTSCMY").Text);
             MessageBoxes.Call(work, "linkLabel1_LinkClicked");
             Assert.Equal("新增仪器", Find<Button>(work, "button1").Text);
             Assert.Equal("", Find<TextBox>(work, "ItmSCodeT").Text);

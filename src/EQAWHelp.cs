@@ -543,12 +543,12 @@ namespace EQAW
         public static DataTable EQAW_GetMaxCode(string DepId)
         {
             string ThisUseUrl = EQAWHelpUrl + "GetThisMaxCode?DepId=" + DepId;
-            string logmessage = EQAW_Start_GetReturn(ThisUseUrl);
-            if (logmessage == "-999")
+            string ThisRt = EQAW_Start_GetReturn(ThisUseUrl);
+            if (ThisRt == "-999")
             {
                 throw new Exception();
             }
-            return ConvertToDataTable(logmessage);
+            return ConvertToDataTable(ThisRt);
         }
 
        public static DataTable EQAW_GetHosInfor2(string DepId)

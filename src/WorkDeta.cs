@@ -49,7 +49,7 @@ namespace EQAW
                 menuStrip1.Items.Add("医院注册");
                 // Items[1] is the item just added, because the designer adds only the "关于" menu
                 // before this.
-                menuStrip1.Items[1].Click += new EventHandler(WorkDeta_Click);
+                menuStrip1.Items[1].Click += new EventHandler(医院注册ToolStripMenuItem_Click);
                 
             }
             else
@@ -112,7 +112,7 @@ namespace EQAW
             }
         }
 
-        void WorkDeta_Click(object sender, EventArgs e)
+        void 医院注册ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Hospital registration is allowed only after the server reports that the sample
             // number and channel setup exist ("1") for this machine.
@@ -359,10 +359,10 @@ namespace EQAW
                 cell1.Value = (i + 1).ToString();
                 cell1.ToolTipText = ToTipsStr;
                 dgr.Cells.Add(cell1);
-                DataGridViewTextBoxCell clel11 = new DataGridViewTextBoxCell();
-                clel11.Value = ThisObj[1].ToString();
-                clel11.ToolTipText = ToTipsStr;
-                dgr.Cells.Add(clel11);
+                DataGridViewTextBoxCell cell11 = new DataGridViewTextBoxCell();
+                cell11.Value = ThisObj[1].ToString();
+                cell11.ToolTipText = ToTipsStr;
+                dgr.Cells.Add(cell11);
                 DataGridViewTextBoxCell cell2 = new DataGridViewTextBoxCell();
                 cell2.Value = ThisObj[2].ToString();
                 cell2.ToolTipText = ToTipsStr;

@@ -8,7 +8,7 @@ namespace EQAW.Code
 {
     class SendSMS
     {
-        #region 编码函数
+        #region 发送短信
         public string SendUrlSms(string SendTxt,string Phone)
         {
             string errMsg = "";

@@ -93,8 +93,7 @@ namespace EQAW
                     loXml.DtdProcessing = DtdProcessing.Prohibit;
                     loXml.XmlResolver = null;
                     loXml.MoveToContent();
-                    string lcXml = loXml.ReadInnerXml();
-                    return lcXml;
+                    return loXml.ReadInnerXml();
                 }
             }
             catch

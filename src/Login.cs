@@ -137,7 +137,7 @@ namespace EQAW
 
         private void UPWDT_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 button1_Click(sender, new EventArgs());
             }
@@ -145,7 +145,7 @@ namespace EQAW
 
         private void UNT_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 button1_Click(sender, new EventArgs());
             }

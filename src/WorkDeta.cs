@@ -347,7 +347,7 @@ namespace EQAW
         public void BindData()
         {
             ItmGroup.Rows.Clear();
-            DataTable dt = EQAWHelp.EQAW_GetItmDetaList(EQAW.Code.BLLWork.GetThisMac);
+            DataTable dt = EQAWHelp.EQAW_GetItmDetaList(BLLWork.GetThisMac);
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 Object[] ThisObj = dt.Rows[i].ItemArray;
@@ -416,17 +416,17 @@ namespace EQAW
                     // "0" means no registering department was found. The new analyser is then
                     // inserted with owner "0" and an empty location code instead of being
                     // rejected.
-                    string str0 = EQAWHelp.EQAW_GetRegDepId(EQAW.Code.BLLWork.GetThisMac);
+                    string str0 = EQAWHelp.EQAW_GetRegDepId(BLLWork.GetThisMac);
                     if (str0 != "0")
                     {
                         Create_Owner = str0;
                         // The location code is "ITC" + owner + "_" + GetMaxCode(owner). For
                         // example, owner 12 with max code 5 gives "ITC12_5".
-                        Create_Reg_Location_Code = "ITC" + Create_Owner + "_" + EQAW.Code.BLLWork.GetMaxCode(Create_Owner);
+                        Create_Reg_Location_Code = "ITC" + Create_Owner + "_" + BLLWork.GetMaxCode(Create_Owner);
                     }
                     
                    
-                    String str = EQAWHelp.EQAW_InsertNewItm(Create_Owner, ItmList.SelectedValue.ToString(), Create_Reg_Location_Code, ItmSCodeT.Text, EQAW.Code.BLLWork.GetThisMac, RemarkTxt.Text, CtsPhoneT.Text, CtsMailT.Text,CTSCMY.Text);
+                    String str = EQAWHelp.EQAW_InsertNewItm(Create_Owner, ItmList.SelectedValue.ToString(), Create_Reg_Location_Code, ItmSCodeT.Text, BLLWork.GetThisMac, RemarkTxt.Text, CtsPhoneT.Text, CtsMailT.Text,CTSCMY.Text);
                     // Insert reports success as "0", while update reports failure as "-1"; the two
                     // helpers use different result conventions.
                     if (str == "0")
@@ -458,7 +458,7 @@ namespace EQAW
                 // resulting exception is swallowed by the empty catch.
                 if (ItmGroup.CurrentCell.ColumnIndex == 4)
                 {
-                    String ItmId = ((DataGridViewTextBoxCell)ItmGroup.Rows[e.RowIndex].Cells["ID"]).Value.ToString();
+                    String ItmId = ItmGroup.Rows[e.RowIndex].Cells["ID"].Value.ToString();
                     if (SaveUsrRole == "L")
                     {
                         LSSContr.Visible = true;
@@ -643,7 +643,7 @@ namespace EQAW
             {
                 case DialogResult.Yes:
                     {
-                        string str = EQAWHelp.EQAW_CreatFinishPDF(EQAW.Code.BLLWork.GetThisMac);
+                        string str = EQAWHelp.EQAW_CreatFinishPDF(BLLWork.GetThisMac);
                         if (str == "-1")
                         {
                             MessageBox.Show("生成失败，请联系开发人员");
@@ -657,7 +657,7 @@ namespace EQAW
                             MessageBox.Show("成功");
                             // The file URL carries the machine code together with its MD5 from
                             // GetMd5Str, and both must match what GetFile.aspx expects.
-                            string FileUrl = EQAWHelp.EQAWBase + "GetFile.aspx?Type=FP&MacCode=" + (EQAW.Code.BLLWork.GetThisMac) + "&MacC=" + EQAWHelp.GetMd5Str(EQAW.Code.BLLWork.GetThisMac);
+                            string FileUrl = EQAWHelp.EQAWBase + "GetFile.aspx?Type=FP&MacCode=" + BLLWork.GetThisMac + "&MacC=" + EQAWHelp.GetMd5Str(BLLWork.GetThisMac);
                             // Mono 不把网址交给桌面打开，Unix 上由 xdg-open 打开
                             if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", FileUrl);
                             else Process.Start(FileUrl);

@@ -25,7 +25,7 @@ namespace EQAW.Code
                             (HttpWebResponse)httpWebRequest.GetResponse())
                 {
                     Stream streamReceive = httpWebResponse.GetResponseStream();
-                    Encoding encoding = System.Text.Encoding.GetEncoding("GB2312");
+                    Encoding encoding = Encoding.GetEncoding("GB2312");
                     StreamReader streamReader = new StreamReader(streamReceive, encoding);
                     errMsg = streamReader.ReadToEnd();
                     streamReader.Close();

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using EQAW.Code;
 using Xunit;
+using static EQAW.Tests.MessageBoxes;
 
 namespace EQAW.Tests
 {
@@ -25,11 +26,6 @@ namespace EQAW.Tests
         {
             LoginTests.LogIn(user, password);
             return Application.OpenForms.OfType<WorkDeta>().Single(f => f.Visible);
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return MessageBoxes.Find<T>(form, name);
         }
 
         /// <summary>Clicks 修改 in a row of the instrument list.</summary>
